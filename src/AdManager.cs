@@ -47,6 +47,7 @@ public class AdManager : MonoBehaviour
         if (Advertisement.IsReady(zone))
         {
             Advertisement.Show(zone, options);
+            StartCoroutine(WaitForAd());
         }
         else 
         {

@@ -32,7 +32,7 @@ public class AstronautSkinPirkti : MonoBehaviour
     public void PirktiP()
     {
         // Enabling the button unlocks selection. The flag set last is saved on the next Update.
-        if (GoldScore.goldScore >= 50)
+        if (GoldScript.gold >= 50)
         {
             pirkti.enabled = true;
             image.enabled = false;

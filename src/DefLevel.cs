@@ -1,6 +1,5 @@
 using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.Monetization;
 using UnityEngine.Advertisements;
 
 /// <summary>

@@ -26,8 +26,7 @@ public class DesertPirkti : MonoBehaviour
     }
     public void PirktiP()
     {
-        // The check reads GoldScore.goldScore but the coins are taken from GoldScript.gold.
-        if (GoldScore.goldScore >= 75)
+        if (GoldScript.gold >= 75)
         {
             GoldScript.gold = GoldScript.gold - 75;
             SetGoldText();

@@ -34,7 +34,7 @@ public class HeavenPirkti : MonoBehaviour
     /// </summary>
     public void PirktiP()
     {
-        if (GoldScore.goldScore >= 75)
+        if (GoldScript.gold >= 75)
         {
             GoldScript.gold -= 75;
             SetGoldText();

@@ -1,8 +1,5 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.Advertisements;
 
 public class PagrValdymas : MonoBehaviour

@@ -27,7 +27,7 @@ public class SpookySkinPirkti : MonoBehaviour {
   }
 
   public void PirktiP() {
-    if (GoldScore.goldScore >= 50) {
+    if (GoldScript.gold >= 50) {
       pirkti.enabled = true;
       image.enabled = false;
 

@@ -31,7 +31,7 @@ public class SwampPirkti : MonoBehaviour
 
     public void PirktiP()
     {
-        if (GoldScore.goldScore >= 75)
+        if (GoldScript.gold >= 75)
         {
             GoldScript.gold -= 75;
             SetGoldText();
