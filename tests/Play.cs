@@ -24,11 +24,11 @@ public static class Play
         return new Host(TextWriter.Null);
     }
 
-    /// <summary>Past the title, with control handed to the player.</summary>
+    /// <summary>Past the title, which hands control over at 8 s and turns itself off at 8.5 s.</summary>
     public static Host Started(params (string key, int value)[] prefs)
     {
         Host host = Launch(prefs);
-        host.Wait(8.1f);
+        host.Wait(8.6f);
         return host;
     }
 
