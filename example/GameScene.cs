@@ -342,28 +342,20 @@ public static class GameScene
         exitLevl.Wire(exit.Changer);
 
         // The maps: Default is open; the others open once bought.
-        Default def = mapButtons[0].Add<Default>();
-        def.mapCh = mapCh;
-        mapButtons[0].Wire(def.DefaultM);
+        void Choice<T>(int i, System.Func<T, UnityAction> choose) where T : MonoBehaviour, new()
+        {
+            T script = mapButtons[i].Add<T>();
+            ((dynamic)script).mapCh = mapCh;
+            mapButtons[i].Wire(choose(script), i == 0);
+        }
+        Choice<Default>(0, s => s.DefaultM);
+        Choice<Desert>(1, s => s.DesertM);
+        Choice<Space>(2, s => s.SpaceM);
+        Choice<Winter>(3, s => s.WintertM);
+        Choice<Island>(4, s => s.IslandM);
         mapButtons[5].GetComponent<Swamp>().mapCh = mapCh;
-        Desert des = mapButtons[1].Add<Desert>();
-        des.mapCh = mapCh;
-        mapButtons[1].Wire(des.DesertM, false);
-        Space spa = mapButtons[2].Add<Space>();
-        spa.mapCh = mapCh;
-        mapButtons[2].Wire(spa.SpaceM, false);
-        Winter win = mapButtons[3].Add<Winter>();
-        win.mapCh = mapCh;
-        mapButtons[3].Wire(win.WintertM, false);
-        Island isl = mapButtons[4].Add<Island>();
-        isl.mapCh = mapCh;
-        mapButtons[4].Wire(isl.IslandM, false);
-        Heaven hea = mapButtons[6].Add<Heaven>();
-        hea.mapCh = mapCh;
-        mapButtons[6].Wire(hea.HeavenM, false);
-        Spooky spo = mapButtons[7].Add<Spooky>();
-        spo.mapCh = mapCh;
-        mapButtons[7].Wire(spo.SpookyM, false);
+        Choice<Heaven>(6, s => s.HeavenM);
+        Choice<Spooky>(7, s => s.SpookyM);
         Price<DesertPirkti>(mapPrices[1]);
         Price<SpacePirkti>(mapPrices[2]);
         Price<WinterPirkti>(mapPrices[3]);

@@ -10,6 +10,7 @@ using UnityEngine.UI;
 public class Host
 {
     public const float Frame = 0.02f;
+    static readonly string[] Keys = { "up", "down", "left", "right" };
     readonly TextWriter output;
 
     public Host(TextWriter output)
@@ -55,7 +56,7 @@ public class Host
             switch (w[0])
             {
                 case "wait" when w.Length == 2: Wait(Number(w[1])); break;
-                case "key" when w.Length == 2: Input.Press(w[1]); Engine.Step(Frame); break;
+                case "key" when w.Length == 2 && Keys.Contains(w[1]): Input.Press(w[1]); Engine.Step(Frame); break;
                 case "swipe" when w.Length == 3: Swipe(Number(w[1]), Number(w[2]), 0.1f); break;
                 case "click" when w.Length == 2: Click(w[1]); break;
                 case "send" when w.Length == 3 || w.Length == 4: Send(w[1], w[2], w.Length == 4 ? w[3] : null); break;

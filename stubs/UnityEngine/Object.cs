@@ -136,16 +136,19 @@ namespace UnityEngine
             return c;
         }
 
-        /// <summary>Calls the named method, whatever its access, on each script of this object.</summary>
+        /// <summary>Calls the named method, whatever its access, on each script of this object; says so when none has it.</summary>
         public void SendMessage(string methodName, object value = null)
         {
+            bool received = false;
             foreach (Component c in components.ToArray())
             {
                 if (!(c is MonoBehaviour)) continue;
                 MethodInfo m = Engine.FindMethod(c.GetType(), methodName);
                 if (m == null) continue;
+                received = true;
                 Engine.Invoke(c, m, m.GetParameters().Length == 1 ? new[] { value } : null);
             }
+            if (!received) Console.WriteLine($"SendMessage {methodName} has no receiver!");
         }
     }
 
