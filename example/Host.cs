@@ -88,8 +88,10 @@ public class Host
 
     void Click(string name)
     {
-        Button button = Active(name)?.GetComponent<Button>();
-        if (button == null) { if (GameObject.Find(name) != null) output.WriteLine(name + " has no button"); return; }
+        GameObject go = Active(name);
+        if (go == null) return;
+        Button button = go.GetComponent<Button>();
+        if (button == null) { output.WriteLine(name + " has no button"); return; }
         try
         {
             if (!button.Click()) output.WriteLine(name + "'s button is off");
