@@ -87,6 +87,7 @@ public static class GameScene
         GameObject dead = Make("Dead");
         Text goldTextEnd = Make("GoldTextEnd", dead).Label("0");
         Text countEnd = Make("CountEnd", dead).Label("0");
+        GameObject skins = Make("Skins", dead);
         GameObject wardrobe = Make("Wardrobe");
         GameObject skinRight = Make("SkinRight", wardrobe), skinLeft = Make("SkinLeft", wardrobe);
         foreach (string o in outfits) Make(o + "s", wardrobe);
@@ -325,8 +326,16 @@ public static class GameScene
         Plane pl = plane.Add<Plane>();
         (pl.anim, pl.plane) = (planeBomb, plane);
 
-        // The stage panel opens from LevelNr; its buttons start when it first shows.
-        levelNr.Wire(() => { levels.SetActive(true); exitLevl.SetActive(true); });
+        // The stage panel opens from LevelNr, which takes the control that ExitLevl gives back;
+        // its buttons start when it first shows.
+        levelNr.Wire(() =>
+        {
+            levels.SetActive(true);
+            exitLevl.SetActive(true);
+            move.enabled = false;
+            model.GetComponent<AnimatorControl>().enabled = false;
+            levelTxt.enabled = false;
+        });
         void Stage<T>(int i) where T : MonoBehaviour, new()
         {
             T script = stageButtons[i].Add<T>();
@@ -340,6 +349,9 @@ public static class GameScene
         ExitLevl exit = exitLevl.Add<ExitLevl>();
         (exit.off, exit.txt) = (levels, levelNr);
         exitLevl.Wire(exit.Changer);
+
+        // The wardrobe opens from Dead, the reverse of ExitSkins.
+        skins.Wire(() => { wardrobe.SetActive(true); dead.SetActive(false); });
 
         // The maps: Default is open; the others open once bought.
         void Choice<T>(int i, System.Func<T, UnityAction> choose) where T : MonoBehaviour, new()

@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -46,10 +47,11 @@ public class Host
         Engine.Step(Frame);
     }
 
-    /// <summary>Runs one command line; what it shows goes to the output.</summary>
+    /// <summary>Runs one command line; what it shows goes to the output. A name with a space is
+    /// given in double quotes.</summary>
     public void Do(string line)
     {
-        string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        string[] w = Regex.Matches(line, "\"([^\"]*)\"|\\S+").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
         if (w.Length == 0) return;
         try
         {
@@ -58,7 +60,7 @@ public class Host
                 case "wait" when w.Length == 2: Wait(Number(w[1])); break;
                 case "key" when w.Length == 2 && Keys.Contains(w[1]): Input.Press(w[1]); Engine.Step(Frame); break;
                 case "swipe" when w.Length == 3: Swipe(Number(w[1]), Number(w[2]), 0.1f); break;
-                case "click" when w.Length == 2: Click(w[1]); break;
+                case "click" when w.Length == 2: Click(w[1]); Engine.Step(Frame); break;
                 case "send" when w.Length == 3 || w.Length == 4: Send(w[1], w[2], w.Length == 4 ? w[3] : null); break;
                 case "show" when w.Length == 1:
                     output.WriteLine($"gold {GoldScript.gold}, count {KrentantysAkmenys.count}, map {MapPasirinkimas.map}, skin {SkinPasirinkimas.skin}, time {Time.time.ToString("0.00", CultureInfo.InvariantCulture)}");

@@ -92,10 +92,9 @@ public class RewardTests
     {
         Host host = Play.Started();
         host.Do("click LevelNr");
-        host.Wait(Host.Frame);
-        Play.Part<JudejimasMobile>("Player").enabled = false;
-        Play.Part<AnimatorControl>("Žaidėjas").enabled = false;
-        Play.Part<Text>("LevelNr").enabled = false;
+        Assert.False(Play.Part<JudejimasMobile>("Player").enabled);
+        Assert.False(Play.Part<AnimatorControl>("Žaidėjas").enabled);
+        Assert.False(Play.Part<Text>("LevelNr").enabled);
         host.Do("click ExitLevl");
         Assert.True(Play.Part<JudejimasMobile>("Player").enabled);
         Assert.True(Play.Part<AnimatorControl>("Žaidėjas").enabled);
@@ -109,7 +108,9 @@ public class RewardTests
     public void ExitSkinsGoesFromTheWardrobeBackToDead()
     {
         Host host = Play.Started();
-        Play.Obj("Dead").SetActive(false);
+        host.Do("click Skins");
+        Assert.False(Play.Obj("Dead").activeSelf);
+        Assert.True(Play.Obj("Wardrobe").activeSelf);
         host.Do("click ExitSkins");
         Assert.True(Play.Obj("Dead").activeSelf);
         Assert.False(Play.Obj("Wardrobe").activeSelf);
