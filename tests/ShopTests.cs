@@ -15,7 +15,6 @@ public class ShopTests
     static void Step(Host host, string arrow, int times)
     {
         for (int i = 0; i < times; i++) host.Do("click " + arrow);
-        host.Wait(Host.Frame);
     }
 
     [Fact]
@@ -87,14 +86,12 @@ public class ShopTests
         Step(host, "MapRight", steps);
         GoldScript.gold = 74;
         host.Do($"click {map}100");
-        host.Wait(Host.Frame);
         Assert.Equal(74, GoldScript.gold);
         Assert.False(Play.Part<Button>(map).enabled);
         Assert.True(Play.Part<Image>(map + "100").enabled);
 
         GoldScript.gold = 80;
         host.Do($"click {map}100");
-        host.Wait(Host.Frame);
         Assert.Equal(5, GoldScript.gold);
         Assert.Equal("5", Play.Part<Text>("GoldText").text);
         Assert.Equal("5", Play.Part<Text>("GoldTextEnd").text);
@@ -150,14 +147,12 @@ public class ShopTests
 
         Step(host, "SkinRight", 1);
         host.Do("click AstronautB");
-        host.Wait(Host.Frame);
         Assert.Equal(new[] { "beachss" }, Shown(worn));
 
         host.Do("reload");
         host.Wait(Host.Frame);
         Assert.Equal(new[] { "beachss" }, Shown(worn));
         host.Do("click DefaultB");
-        host.Wait(Host.Frame);
         Assert.Equal(new[] { "defaultss" }, Shown(worn));
         Assert.Equal(1, PlayerPrefs.GetInt("skinPref"));
     }
@@ -180,7 +175,6 @@ public class ShopTests
 
         GoldScript.gold = 60;
         host.Do($"click {outfit}50");
-        host.Wait(Host.Frame);
         Assert.Equal(10, GoldScript.gold);
         Assert.Equal("10", Play.Part<Text>("GoldText").text);
         Assert.Equal("10", Play.Part<Text>("GoldTextEnd").text);

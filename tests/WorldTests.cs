@@ -106,7 +106,6 @@ public class WorldTests
     {
         Host host = Play.Started();
         host.Do("click LevelNr");
-        host.Wait(Host.Frame);
         Assert.True(Play.Obj("Level1").activeInHierarchy);
         Assert.False(Play.Obj("Level2").activeSelf);
         Assert.False(Play.Obj("Level3").activeSelf);
@@ -117,7 +116,6 @@ public class WorldTests
     {
         Host host = Play.Started(("mapPref", 2), ("l2", 2), ("desLevel", 3));
         host.Do("click LevelNr");
-        host.Wait(Host.Frame);
         Assert.True(Play.Obj("Level2").activeInHierarchy);
         Assert.True(Play.Obj("Level3").activeInHierarchy);
         Play.Obj("ResetI").SetActive(false);
@@ -128,7 +126,6 @@ public class WorldTests
         Assert.Equal(2, PlayerPrefs.GetInt("desLevel"));
         Assert.Equal("LEVEL - 3", LevelText);
         host.Do("click Level1");
-        host.Wait(Host.Frame);
         Assert.Equal(1, PlayerPrefs.GetInt("desLevel"));
 
         host.Do("reload");
