@@ -136,7 +136,6 @@ public static class GameScene
         Make("Laser", stages[8]).Add<Animator>(false);
         Make("Blade", stages[9]).Add<Animator>(false);
         Make("Blade1", stages[9]).Add<Animator>(false);
-        Make("Varveklis", stages[10]).Add<Animator>(false);
         Make("LandAnim", stages[11]).Add<Animator>(false);
         GameObject snowman = Make("Snowman", stages[12]);
         GameObject ufo = Make("UFO", stages[12], active: false).At(0f, 3f, -2f);
@@ -158,6 +157,7 @@ public static class GameScene
         Collider icicleCollider = icicle.AddComponent<BoxCollider>();
         Rigidbody icicleBody = icicle.AddComponent<Rigidbody>();
         icicle.Add<AudioSource>(false);
+        icicle.Add<Animator>(false);
         GameObject icicleShadow = Make("Shadow", icicle), icicleParticles = Make("Particles", icicle, active: false);
         GameObject spider = Make("Spider").At(0f, 0f, 0f);
         Collider spiderCollider = spider.AddComponent<BoxCollider>();
@@ -242,7 +242,12 @@ public static class GameScene
         game.Add<PagrValdymas>();
         game.Add<MapPasirinkimas>();
 
-        // LvlD finds LvlE and LevelNr before LvlE hides them.
+        // LvlE starts first and hides LvlD and itself; LvlD has found LvlE in Awake.
+        LvlE toLevels = lvlE.Add<LvlE>();
+        toLevels.mapB = mapB;
+        toLevels.mapCh = mapCh;
+        Fill(toLevels, "lvl", holders);
+        lvlE.Wire(toLevels.LevelEnable);
         LvlD toMap = lvlD.Add<LvlD>();
         toMap.off = ground;
         toMap.mapB = mapB;
@@ -250,11 +255,6 @@ public static class GameScene
         toMap.vidinisS = vidinisS;
         Fill(toMap, "lvl", holders);
         lvlD.Wire(toMap.LevelDisable);
-        LvlE toLevels = lvlE.Add<LvlE>();
-        toLevels.mapB = mapB;
-        toLevels.mapCh = mapCh;
-        Fill(toLevels, "lvl", holders);
-        lvlE.Wire(toLevels.LevelEnable);
 
         // Kaire and the outfit purchases find the outfits before Desine hides them.
         skinLeft.Wire(skinLeft.Add<Kaire>().Kaires);
@@ -327,10 +327,11 @@ public static class GameScene
         (pl.anim, pl.plane) = (planeBomb, plane);
 
         // The stage panel opens from LevelNr, which takes the control that ExitLevl gives back;
-        // its buttons start when it first shows.
+        // it shows all three buttons, and Level2 and Level3 hide again while their stage is locked.
         levelNr.Wire(() =>
         {
             levels.SetActive(true);
+            foreach (GameObject b in stageButtons) b.SetActive(true);
             exitLevl.SetActive(true);
             move.enabled = false;
             model.GetComponent<AnimatorControl>().enabled = false;

@@ -19,12 +19,12 @@ public class LvlD : MonoBehaviour
 	void Awake ()
     {
         dLight = GameObject.Find("Light");
+        lvlE = GameObject.Find("LvlE");
     }
 	
     
     void Start()
     {
-        lvlE = GameObject.Find("LvlE");
 		lvlNr = GameObject.Find("LevelNr");
 		vidinis = GameObject.Find("Vidinis").GetComponent<Renderer>();
     }

@@ -19,7 +19,8 @@ public class Trap : MonoBehaviour
     }
     /// <summary>
     /// Traps 1 to 4 each cover one quadrant of the integer grid from -2 to 2 (upper bounds
-    /// excluded), for example x in {-2,-1} and z in {-2,-1}.
+    /// excluded), for example x in {-2,-1} and z in {-2,-1}; trap 3 also takes x = 0, the part of
+    /// column 0 that traps 5 and 6 leave.
     /// </summary>
     void SpawnTrap1()
     {

@@ -19,9 +19,7 @@ public class Varveklis : MonoBehaviour
 
     void Start()
     {
-        // Takes the animator from the first object named "Varveklis" in the scene, which may not
-        // be this instance.
-        down = GameObject.Find("Varveklis").GetComponent<Animator>();
+        down = gameObject.GetComponent<Animator>();
         anim = GameObject.Find("Žaidėjas").GetComponent<Animator>();
         animscript = GameObject.Find("Žaidėjas").GetComponent<AnimatorControl>();
         movescript = GameObject.Find("Player").GetComponent<JudejimasMobile>();

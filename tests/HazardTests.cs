@@ -51,7 +51,7 @@ public class HazardTests
         Assert.True(Play.At("Main Camera") != rest);
         Assert.True(Play.Part<Rigidbody>("Icicle(Clone)").isKinematic);
         Assert.False(Play.Part<Collider>("Icicle(Clone)").enabled);
-        Assert.True(Play.Part<Animator>("Varveklis").enabled);
+        Assert.True(Play.Part<Animator>("Icicle(Clone)").enabled);
         host.Wait(0.2f);
         Assert.True(Play.At("Main Camera") == rest);
         host.Wait(7f);

@@ -104,10 +104,17 @@ public class WorldTests
     [Fact]
     public void AStageNotYetWonHidesItsButton()
     {
-        Host host = Play.Started();
+        Host host = Play.Started(("mapPref", 2), ("l1", 1));
         host.Do("click LevelNr");
         Assert.True(Play.Obj("Level1").activeInHierarchy);
         Assert.False(Play.Obj("Level2").activeSelf);
+        Assert.False(Play.Obj("Level3").activeSelf);
+
+        host.Do("click ExitLevl");
+        host.Do("click Default");
+        host.Wait(0.4f);
+        host.Do("click LevelNr");
+        Assert.True(Play.Obj("Level2").activeInHierarchy);
         Assert.False(Play.Obj("Level3").activeSelf);
     }
 
