@@ -3,13 +3,13 @@ using UnityEngine.UI;
 public class FreeGold : MonoBehaviour
 {
     public Text goldText;
-    private GameObject dvidesitT;
+    private GameObject trisdesimtT;
     private void Start()
     {
         // Find only sees active objects, so the reference is cached before hiding; later lookups
         // would return null.
-        dvidesitT = GameObject.Find("TrisdesimtTask");
-        dvidesitT.SetActive(false);
+        trisdesimtT = GameObject.Find("TrisdesimtTask");
+        trisdesimtT.SetActive(false);
     }
 
     public void PressedGold()
@@ -17,7 +17,7 @@ public class FreeGold : MonoBehaviour
         GoldScript.gold += 20;
         SetGoldText();
         Timer.minutes = 20;
-        dvidesitT.SetActive(true);
+        trisdesimtT.SetActive(true);
     }
     void SetGoldText()
     {
